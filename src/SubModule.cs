@@ -42,7 +42,6 @@ namespace MakeEverythingCheaper
             // Each appearance point above 1 adds 20% to the tier value plus a flat 100; the flat
             // part never goes negative.
             var itemValuePreAdjust = (int) (bonusMult * tierMultiplier * (1 + 0.2f * (item.Appearance - 1)) + 100 * (System.Math.Max(0, item.Appearance - 1)));
-            var vA = (float)CalcValueAdjustment(itemValuePreAdjust);
             // Horses and trade goods keep their unreduced value.
             if (item.ItemComponent is HorseComponent || item.ItemComponent is TradeItemComponent)
             {
@@ -50,7 +49,7 @@ namespace MakeEverythingCheaper
             }
             else
             {            
-                itemValue = (int)(itemValuePreAdjust * vA);
+                itemValue = (int)(itemValuePreAdjust * (float)CalcValueAdjustment(itemValuePreAdjust));
             }
 
             return itemValue;
