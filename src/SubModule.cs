@@ -55,18 +55,18 @@ namespace MakeEverythingCheaper
             return itemValue;
         }
 
-        private double CalcValueAdjustment(int num)
+        private double CalcValueAdjustment(int value)
         {
-            double newNum = num;
+            double cappedValue = value;
             // The cap keeps the factor positive, since it would hit zero near 120000.
-            if (newNum > 100000)
+            if (cappedValue > 100000)
             {
-                newNum = 100000;
+                cappedValue = 100000;
             }
             double baseNum = 2.01;
             // The adjustment is 2 - 2.01^(n/120000): 1 at 0, about 0.58 at 60000, and about 0.21
             // at the 100000 cap, so dearer gear is cut harder.
-            double curve = System.Math.Pow(baseNum, newNum / 120000);
+            double curve = System.Math.Pow(baseNum, cappedValue / 120000);
             return 2 - curve;
         }
     }
